@@ -1,0 +1,5 @@
+/// <summary>
+/// Empty class with no members.
+/// </summary>
+internal class MyClass {
+}
