@@ -15,9 +15,9 @@ public class TransfromLeftRight : MonoBehaviour {
 		if(GameOver.Count < 5 && !LevelMenu.isNoise)
 		{
 
-		// RepeatButton reports true on every GUI event while held, so movement scales with
-		// deltaTime.
-		if(GUI.RepeatButton(new Rect(10,Screen.height - 50,80,40),string.Empty,SkinLeft))
+		// RepeatButton reports true on every GUI event while held, so movement is applied
+		// on repaint alone.
+		if(GUI.RepeatButton(new Rect(10,Screen.height - 50,80,40),string.Empty,SkinLeft) && Event.current.type == EventType.Repaint)
 		{
 			// Position limits are checked on z while the step is applied along local x.
 			if(Target.transform.position.z < Left)
@@ -26,7 +26,7 @@ public class TransfromLeftRight : MonoBehaviour {
 				}
 		}
 
-		if(GUI.RepeatButton(new Rect(Screen.width - 95,Screen.height - 50,80,40),string.Empty,SkinRight))
+		if(GUI.RepeatButton(new Rect(Screen.width - 95,Screen.height - 50,80,40),string.Empty,SkinRight) && Event.current.type == EventType.Repaint)
 		{
 			if(Target.transform.position.z > Right)
 			{

@@ -186,6 +186,10 @@ namespace UnityEngine
 		}
 	}
 
+	// The host's one OnGUI call a frame is the repaint.
+	public class Event { public static Event current = new Event(); public EventType type; }
+	public enum EventType { Repaint }
+
 	public static class Mathf
 	{
 		public static float Clamp(float value, float min, float max) { return Math.Max(min, Math.Min(max, value)); }

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Through the scenes that the example host builds. The engine's state is static: one class, so one test at a time.
+// Through the host's scenes. The engine's state is static: one class, so one test at a time.
 public class GameTests
 {
 	public GameTests()
