@@ -21,7 +21,7 @@ public class DragAndDrop : MonoBehaviour {
 	
 	void Draging() {
 		
-		bool sobit = false;
+		bool moved = false;
 		
 		// Mouse y is clamped to the configured range and the point is pushed z units into the
 		// scene before converting to world space.
@@ -43,7 +43,7 @@ public class DragAndDrop : MonoBehaviour {
 
 
 
-		if(!sobit)
+		if(!moved)
 		{
 			if ( Physics.Raycast (ray, out hit, 50) && Input.GetMouseButton(0) && hit.collider.gameObject == obj && !isEditing && GameOver.Count < 5)
 		   		 {
@@ -51,11 +51,11 @@ public class DragAndDrop : MonoBehaviour {
 				// lasts about 40 seconds of dragging.
 				useScale.value -= 0.0005f;
 				obj.rigidbody.MovePosition(tt);
-				sobit = true;
+				moved = true;
 		   		 }
 				else
 				{
-				sobit = false;
+				moved = false;
 					continue;
 				}
 		}
