@@ -25,7 +25,7 @@ public class DragAndDrop : MonoBehaviour {
 		
 		// Mouse y is clamped to the configured range and the point is pushed z units into the
 		// scene before converting to world space.
-		Vector3 tt = Camera.main.ScreenToWorldPoint(new Vector3
+		Vector3 point = Camera.main.ScreenToWorldPoint(new Vector3
 		                                            (Input.mousePosition.x + x ,
 		                                             Mathf.Clamp(Input.mousePosition.y, minForClamp,maxForClamp),
 		                                             Input.mousePosition.z + z));
@@ -50,7 +50,7 @@ public class DragAndDrop : MonoBehaviour {
 				// Drains 0.0005 per physics step, so at 50 steps per second a full meter of 1
 				// lasts about 40 seconds of dragging.
 				useScale.value -= 0.0005f;
-				obj.rigidbody.MovePosition(tt);
+				obj.rigidbody.MovePosition(point);
 				moved = true;
 		   		 }
 				else
